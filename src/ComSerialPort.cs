@@ -1,0 +1,45 @@
+using System.IO.Ports;
+
+namespace NorvoBex
+{
+    /// <summary>
+    /// Thin wrapper around a SerialPort configured from settings strings.
+    /// </summary>
+    internal class ComSerialPort
+    {
+        public SerialPort xSerialPort = new SerialPort();
+        public void IniPort(string com, int baudrate, string parity, int data, int stop)
+        {
+            xSerialPort.PortName = com;
+            xSerialPort.BaudRate = baudrate;
+            // Parity values other than N, O or E, and stop values other than 1 or 2, leave the
+            // port's previous setting unchanged.
+            if (parity == "N") xSerialPort.Parity = Parity.None;
+            else if (parity == "O") xSerialPort.Parity = Parity.Odd;
+            else if (parity == "E") xSerialPort.Parity = Parity.Even;
+            xSerialPort.DataBits = data;
+            if (stop == 1) xSerialPort.StopBits = StopBits.One;
+            else if (stop == 2) xSerialPort.StopBits = StopBits.Two;
+        }
+        public void OpenPort(SerialDataReceivedEventHandler dataReceived)
+        {
+            // The handler is attached before the port is opened, so no incoming data is missed.
+            xSerialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceived);
+            xSerialPort.Open();
+        }
+        public void ClosePort(SerialDataReceivedEventHandler dataReceived)
+        {
+            if (xSerialPort.IsOpen)
+            {
+                xSerialPort.Close();
+                // Removing a new delegate wrapping the same method detaches the handler, because
+                // delegates compare equal by target and method.
+                xSerialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceived);
+            }
+        }
+        public void SendPort(byte[] buffer, int offset, int count)
+        {
+            xSerialPort.Write(buffer, offset, count);
+        }
+    }
+}
