@@ -8,6 +8,8 @@ namespace NorvoBex
     internal class ComSerialPort
     {
         public SerialPort xSerialPort = new SerialPort();
+        // Mono never raises DataReceived: there a timer on the opening (UI) thread calls the handler when bytes wait.
+        private System.Windows.Forms.Timer monoPoll;
         public void IniPort(string com, int baudrate, string parity, int data, int stop)
         {
             xSerialPort.PortName = com;
@@ -26,11 +28,18 @@ namespace NorvoBex
             // The handler is attached before the port is opened, so no incoming data is missed.
             xSerialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceived);
             xSerialPort.Open();
+            if (System.Type.GetType("Mono.Runtime") != null)
+            {
+                monoPoll = new System.Windows.Forms.Timer { Interval = 50 };
+                monoPoll.Tick += (s, e) => { if (xSerialPort.IsOpen && xSerialPort.BytesToRead > 0) dataReceived(xSerialPort, null); };
+                monoPoll.Start();
+            }
         }
         public void ClosePort(SerialDataReceivedEventHandler dataReceived)
         {
             if (xSerialPort.IsOpen)
             {
+                monoPoll?.Dispose();
                 xSerialPort.Close();
                 // Removing a new delegate wrapping the same method detaches the handler, because
                 // delegates compare equal by target and method.

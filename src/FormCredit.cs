@@ -337,7 +337,7 @@ namespace NorvoBex
             string[] strUserData;
             string strMsg = null;
 
-            strUserData = param_userData.Split(ClsString.SI);
+            strUserData = param_userData.Split(ClsString.SI[0]);
 
             try
             {

@@ -115,6 +115,8 @@ namespace NorvoBex
         private TabPage tabPage4;
         private FlowLayoutPanel flowLayoutPanel4;
         private Button btnTalk;
+        private Button logButton;
+        private Button config1Button;
 
         public FormOrderInput()
         {
@@ -1143,6 +1145,8 @@ namespace NorvoBex
             this.CONFIG_RECOGNITION_GREETINGTERM = Convert.ToInt32(xmldoc.SelectSingleNode("Config/Recognition/GreetingTerm").InnerText);
 
             this.CONFIG_SERIALPORT_ICEMAKER = xmldoc.SelectSingleNode("Config/SerialPort/IceMaker").InnerText;
+
+            this.SERVER_IP = xmldoc.SelectSingleNode("Config/Server/IP").InnerText;
 
             /*
              * 카페 메뉴 데이터
@@ -2268,6 +2272,8 @@ namespace NorvoBex
             this.flowLayoutPanel4 = new System.Windows.Forms.FlowLayoutPanel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.vellalioLabel = new System.Windows.Forms.Label();
+            this.logButton = new System.Windows.Forms.Button();
+            this.config1Button = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -2481,6 +2487,8 @@ namespace NorvoBex
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panel2.BackColor = System.Drawing.SystemColors.Window;
             this.panel2.Controls.Add(this.vellalioLabel);
+            this.panel2.Controls.Add(this.logButton);
+            this.panel2.Controls.Add(this.config1Button);
             this.panel2.Location = new System.Drawing.Point(5, 1);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(1185, 87);
@@ -2499,6 +2507,26 @@ namespace NorvoBex
             this.vellalioLabel.TabIndex = 9;
             this.vellalioLabel.Text = "Vellalio  Cafe";
             this.vellalioLabel.Click += new System.EventHandler(this.vellalioLabel_Click);
+            // 
+            // logButton
+            // 
+            this.logButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.logButton.Location = new System.Drawing.Point(1105, 13);
+            this.logButton.Name = "logButton";
+            this.logButton.Size = new System.Drawing.Size(70, 28);
+            this.logButton.TabIndex = 10;
+            this.logButton.Text = "Log";
+            this.logButton.Click += new System.EventHandler(this.logButton_Click);
+            // 
+            // config1Button
+            // 
+            this.config1Button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.config1Button.Location = new System.Drawing.Point(1105, 47);
+            this.config1Button.Name = "config1Button";
+            this.config1Button.Size = new System.Drawing.Size(70, 28);
+            this.config1Button.TabIndex = 11;
+            this.config1Button.Text = "Config";
+            this.config1Button.Click += new System.EventHandler(this.config1Button_Click);
             // 
             // FormOrderInput
             // 

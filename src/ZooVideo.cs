@@ -33,8 +33,7 @@ namespace NorvoBex
         {
             try
             {
-                // The loop ends once ACTIVE_FLAG is false, and Start only sets the flag, so it
-                // cannot restart a loop that has already ended.
+                // The loop ends once ACTIVE_FLAG is false; Start sets the flag and runs it again.
                 while (ACTIVE_FLAG)
                 {
                     try
@@ -165,6 +164,7 @@ namespace NorvoBex
         public void Start()
         {
             ACTIVE_FLAG = true;
+            MoveNext();
         }
         public void Stop()
         {

@@ -1,0 +1,12 @@
+// Stand-in for the Azure Speech SDK's namespace Microsoft.CognitiveServices.Speech.Audio: the default
+// microphone is the program's standard input (see Microphone).
+namespace Microsoft.CognitiveServices.Speech.Audio
+{
+    public class AudioConfig
+    {
+        public static AudioConfig FromDefaultMicrophoneInput()
+        {
+            return new AudioConfig();
+        }
+    }
+}
