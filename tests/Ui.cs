@@ -109,6 +109,18 @@ namespace NorvoBex.Tests
         }
 
         /// <summary>
+        /// Runs a query on the database stand-in and returns the first value.
+        /// </summary>
+        public static object Sql(string query)
+        {
+            using (System.Data.SqlClient.SqlConnection dbCon = new System.Data.SqlClient.SqlConnection(Properties.Resources.DBConnectionString))
+            {
+                dbCon.Open();
+                return new System.Data.SqlClient.SqlCommand(query, dbCon).ExecuteScalar();
+            }
+        }
+
+        /// <summary>
         /// Writes NorvoBex.xml from the shipped one with the given nodes changed, e.g.
         /// ("Config/Machine/Mode", "TEST").
         /// </summary>
