@@ -60,6 +60,10 @@ namespace NorvoBex.Tests
                     }
                 }
             }));
+            if (!done.Task.Wait(TimeSpan.FromMinutes(5)))
+            {
+                throw new TimeoutException("the UI thread is blocked");
+            }
             done.Task.GetAwaiter().GetResult();
         }
 
@@ -106,6 +110,14 @@ namespace NorvoBex.Tests
             T form = null;
             await Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible)) != null, seconds);
             return form;
+        }
+
+        /// <summary>
+        /// The text a dialog shows in its labels.
+        /// </summary>
+        public static string Text(Form form)
+        {
+            return string.Join("\n", form.Controls.OfType<Label>().Select(l => l.Text));
         }
 
         /// <summary>
