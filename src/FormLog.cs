@@ -34,11 +34,11 @@ namespace NorvoBex
         }
 
         /// <summary>
-        /// The main window shows the same FormLog again, so closing only hides it.
+        /// The main window shows the same FormLog again, so closing it there only hides it.
         /// </summary>
         private void FormLog_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !this.Modal)
             {
                 e.Cancel = true;
                 this.Hide();

@@ -5,6 +5,7 @@ work=$(cd "$1" && pwd)
 mkdir -p "$work/Video"
 # The code opens Img\A01.jpg, which Mono looks up as a file name holding the backslash.
 for f in "$work"/Img/*.jpg; do cp "$f" "$work/Img\\$(basename "$f")"; done
+rm -f "$work"/COM*
 gcc -shared -fPIC -o "$work/ptyshim.so" "$stubs/ptyshim.c" -ldl
 python3 "$stubs/devices.py" "$work" & pids=$!
 python3 "$stubs/tds.py" "$stubs/../src/Database.sql" & pids="$pids $!"

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace NorvoBex.Tests
 {
+    [Collection("UI")]
     public class OrderTests
     {
         [Fact]

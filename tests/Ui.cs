@@ -11,6 +11,18 @@ using Xunit;
 
 namespace NorvoBex.Tests
 {
+    [CollectionDefinition("UI")]
+    public class UiCollection : ICollectionFixture<UiCollection.UiExit>
+    {
+        public class UiExit : IDisposable
+        {
+            public void Dispose()
+            {
+                Ui.Exit();
+            }
+        }
+    }
+
     /// <summary>
     /// One UI thread for every test, as the program has one. Test bodies run on it, so their awaits
     /// come back to it, also inside the program's modal dialogs.
@@ -38,6 +50,14 @@ namespace NorvoBex.Tests
             invoker = control;
         }
 
+        /// <summary>
+        /// Ends the UI thread's message loop after the last test: Mono would wait on it at exit.
+        /// </summary>
+        public static void Exit()
+        {
+            invoker.Invoke(new Action(Application.ExitThread));
+        }
+
         public static void Run(Func<Task> body)
         {
             TaskCompletionSource<bool> done = new TaskCompletionSource<bool>();
@@ -54,8 +74,10 @@ namespace NorvoBex.Tests
                 }
                 finally
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    // Innermost first, so every modal loop ends.
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
                     {
+                        form.Close();
                         form.Dispose();
                     }
                 }

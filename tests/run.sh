@@ -5,4 +5,9 @@ cd "$(dirname "$0")/.."
 dotnet build tests/NorvoBex.Tests.csproj -nologo -v q
 . stubs/up.sh tests/bin/Debug/net48
 cd tests/bin/Debug/net48
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe NorvoBex.Tests.dll -noshadow "$@" </dev/null
+rm -f results.xml
+xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe NorvoBex.Tests.dll -noshadow -appdomains denied -xml results.xml "$@" </dev/null & run=$!
+# Mono can hang at exit on the tests' UI thread: the run ends once the results are written.
+until grep -qs "</assemblies>" results.xml || ! kill -0 $run 2>/dev/null; do sleep 1; done
+pkill -P $run || true
+grep -q ' failed="0"' results.xml && grep -q ' errors="0"' results.xml
