@@ -119,17 +119,17 @@ CREATE TABLE Pay (
 INSERT INTO Member (MemberNo, MemberID, Password, Sort) VALUES (1, N'norvobex', N'z2Bgi8ebzv8/g67jSlw1Fg==', 1);
 
 INSERT INTO RobotBarista (RobotBaristaNo, MemberNo, StatusFlag, Cup, Cup2, Coffee, Coffee2, Milk)
-VALUES (1, 1, N'A', 100, 100, 100, 100, 100);
+VALUES (1, 1, N'A', 300, 300, 3000, 3000, 20000);
 
 INSERT INTO Catalog (CatalogID, MemberNo, RobotBaristaNo, Category, OpenFlag, ActiveFlag, ProductName, ModelName, Price, Stock, OriginalImage6) VALUES
 (1, 1, 1, N'K1201', N'X', N'Y', N'아메리카노', N'A01', 2000, 0, N'A01.jpg'),
 (2, 1, 1, N'K1201', N'X', N'Y', N'아이스 아메리카노', N'A02', 2500, 0, N'A02.jpg'),
 (3, 1, 1, N'K1201', N'X', N'Y', N'카페라떼', N'A03', 3000, 0, N'A03.jpg'),
 (4, 1, 1, N'K1201', N'X', N'Y', N'아이스 카페라떼', N'A04', 3500, 0, N'A04.jpg'),
-(5, 1, 1, N'K1201', N'X', N'Y', N'에스프레소', N'A05', 2000, 0, N'A05.jpg'),
-(6, 1, 1, N'K1201', N'X', N'Y', N'핫초코', N'A06', 3000, 0, N'A06.jpg'),
-(7, 1, 1, N'K1201', N'X', N'Y', N'아이스초코', N'A07', 3500, 0, N'A07.jpg'),
-(8, 1, 1, N'K1201', N'X', N'Y', N'뜨거운 물', N'A08', 500, 0, N'A08.jpg'),
+(5, 1, 1, N'K1201', N'X', N'Y', N'차@(HOT)', N'A05', 2000, 0, N'A05.jpg'),
+(6, 1, 1, N'K1201', N'X', N'Y', N'아이스티@(ICE)', N'A06', 2500, 0, N'A06.jpg'),
+(7, 1, 1, N'K1201', N'X', N'Y', N'뜨거운 물', N'A07', 500, 0, N'A07.jpg'),
+(8, 1, 1, N'K1201', N'X', N'Y', N'얼음컵', N'A08', 500, 0, N'A08.jpg'),
 (9, 1, 1, N'K1202', N'X', N'Y', N'텀블러', N'P01', 15000, 0, N'P01.jpg'),
 (10, 1, 1, N'K1203', N'X', N'Y', N'원두 200g', N'B01', 12000, 0, N'B01.jpg'),
 (11, 1, 1, N'K1204', N'X', N'Y', N'생수', N'V01', 1000, 10, N'V01.jpg');

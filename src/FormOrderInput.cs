@@ -2511,9 +2511,10 @@ namespace NorvoBex
             // logButton
             // 
             this.logButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.logButton.Location = new System.Drawing.Point(1105, 13);
+            this.logButton.BackColor = System.Drawing.SystemColors.Control;
+            this.logButton.Location = new System.Drawing.Point(1105, 5);
             this.logButton.Name = "logButton";
-            this.logButton.Size = new System.Drawing.Size(70, 28);
+            this.logButton.Size = new System.Drawing.Size(70, 36);
             this.logButton.TabIndex = 10;
             this.logButton.Text = "Log";
             this.logButton.Click += new System.EventHandler(this.logButton_Click);
@@ -2521,9 +2522,10 @@ namespace NorvoBex
             // config1Button
             // 
             this.config1Button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.config1Button.Location = new System.Drawing.Point(1105, 47);
+            this.config1Button.BackColor = System.Drawing.SystemColors.Control;
+            this.config1Button.Location = new System.Drawing.Point(1105, 45);
             this.config1Button.Name = "config1Button";
-            this.config1Button.Size = new System.Drawing.Size(70, 28);
+            this.config1Button.Size = new System.Drawing.Size(70, 36);
             this.config1Button.TabIndex = 11;
             this.config1Button.Text = "Config";
             this.config1Button.Click += new System.EventHandler(this.config1Button_Click);

@@ -1336,13 +1336,13 @@ namespace NorvoBex
                 MAIN.ErrorProcess();
             }
 
-            // Backs off 200 units, then moves forward by range. Callers pass the distance left
-            // from the current station to TOTALRANGE, so the carriage ends at the rail end where
-            // End runs its checks. Example: TOTALRANGE 8000 with the cup at 3000 gives range 5000.
-            // The carriage goes to 2800 and then to 7800, because the back-off is not added back.
+            // Backs off 200 units, then moves forward by range plus the back-off. Callers pass the
+            // distance left from the current station to TOTALRANGE, so the carriage ends at the
+            // rail end where End runs its checks. Example: TOTALRANGE 8000 with the cup at 3000
+            // gives range 5000. The carriage goes to 2800 and then to 8000.
             await Move(-200);
             await Task.Delay(1000);
-            await Move(range);
+            await Move(range + 200);
 
             // When confirmFlag is false, as in StartChecking, no dialog blocks the flow. The cup
             // is moved and End is retried straight away.

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -43,6 +44,12 @@ namespace NorvoBex
             if (this.DRAG)
             {
                 int y = ((Control)sender).PointToScreen(e.Location).Y;
+                // Past a tap's small slack the press is a drag: the pressed control lets go of
+                // the mouse, so its release raises no Click.
+                if (Math.Abs(y - this.START_Y) > 10)
+                {
+                    ((Control)sender).Capture = false;
+                }
                 this.PANEL.AutoScrollPosition = new Point(0, this.START_SCROLL - (y - this.START_Y));
             }
         }

@@ -1,6 +1,7 @@
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NorvoBex.Common;
@@ -75,22 +76,36 @@ namespace NorvoBex.Tests
         }
 
         [Fact]
-        public void DraggingTheCafeMenuScrollsIt()
+        public void DraggingTheCafeMenuScrollsItAndTapsNothing()
         {
             Ui.Run(async () =>
             {
                 FormOrderInput main = Ui.Start();
                 FlowLayoutPanel cafe = Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel1");
+                ListBox list = Ui.Field<ListBox>(main, "listBox1");
                 Control button = cafe.Controls[1];
-                foreach (string name in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
-                {
-                    int y = name == "OnMouseDown" ? 150 : 10;
-                    typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 10, y, 0) });
-                }
+
+                // A real pointer drag: the button moves with the menu and is still under the pointer at the release.
+                Point from = button.PointToScreen(new Point(button.Width / 2, 30));
+                await Pointer("mousemove", from.X, from.Y, "mousedown 1 sleep 0.2 mousemove", from.X, from.Y - 70,
+                    "sleep 0.2 mousemove", from.X, from.Y - 140, "sleep 0.2 mouseup 1");
                 Assert.Equal(-140, cafe.AutoScrollPosition.Y);
-                await Task.Yield();
+                Assert.Empty(list.Items);
+
+                Point tap = button.PointToScreen(new Point(button.Width / 2, button.Height / 2));
+                await Pointer("mousemove", tap.X, tap.Y, "click 1");
+                Assert.Equal("2 / 아메리카노@(ICE) / 1개", list.Items.Cast<string>().Single());
             });
+        }
+
+        /// <summary>
+        /// Moves and presses the X pointer through xdotool, then lets the form take the events.
+        /// </summary>
+        static async Task Pointer(params object[] args)
+        {
+            Process xdotool = Process.Start("xdotool", string.Join(" ", args));
+            await Task.Run(() => xdotool.WaitForExit());
+            await Task.Delay(500);
         }
     }
 }

@@ -69,14 +69,28 @@ namespace NorvoBex.Tests
                     }
                 }
 
+                // A05 to A08 are named as the sample menu names them, for what the robot makes.
+                XmlDocument xml = new XmlDocument();
+                xml.Load("NorvoBex.xml");
+                FlowLayoutPanel cafe = Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel1");
+                Assert.Equal(xml.SelectNodes("Config/MenuData/Menu").Cast<XmlNode>().Skip(4).Select(n => MenuText(n["ProductName"].InnerText, n["Price"].InnerText)),
+                    Texts(cafe).Skip(4));
+
+                // The seed stock takes a hot latte, an iced latte and an americano.
+                ListBox list = Ui.Field<ListBox>(main, "listBox1");
+                foreach (int i in new[] { 2, 3, 0 })
+                {
+                    Ui.Click(main, "OnMenuClick", cafe.Controls[i]);
+                }
+                await Ui.Until(() => list.Items.Count == 3 || Application.OpenForms.OfType<FormMessage>().Any());
+                Assert.Equal(3, list.Items.Count);
+
                 main.Dispose();
                 FormOrderInput refused = null;
                 Ui.Post(() => refused = Ui.Start(Test, ("Config/Account/Password", "wrong1234")));
                 (await Ui.Shown<FormError>()).Close();
                 await Ui.Until(() => refused != null);
                 Assert.Equal(-1, refused.SYSTEM_STATUS);
-                XmlDocument xml = new XmlDocument();
-                xml.Load("NorvoBex.xml");
                 Assert.Equal(xml.SelectNodes("Config/MenuData/Menu").Cast<XmlNode>().Select(n => MenuText(n["ProductName"].InnerText, n["Price"].InnerText)),
                     Texts(Ui.Field<FlowLayoutPanel>(refused, "flowLayoutPanel1")));
             });

@@ -35,7 +35,7 @@ namespace NorvoBex.Tests
                 Ui.Call(main, "OnMenuClick", Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel1").Controls["8"]);
                 Ui.Call(main, "OnVendingClick", Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel4").Controls["11"]);
 
-                File.WriteAllText("devices.silent", "");
+                File.WriteAllText("devices.silent", "Arduino");
                 try
                 {
                     Ui.Click(main, "btnCreditAuth_Click");
@@ -43,13 +43,19 @@ namespace NorvoBex.Tests
                     FormOrderMaking making = main.frmOrderMaking;
                     Assert.Equal("음료 제작 및 상품 배출 중..", Ui.Field<Label>(making, "noticeLabel").Text);
 
-                    // No cup reply, then no limit reply: Trash twice, each asking to remove the cup.
-                    for (int i = 0; i < 2; i++)
-                    {
-                        FormMessage msg = await Ui.Shown<FormMessage>(60);
-                        Assert.Contains("컵을 제거", Ui.Field<Label>(msg, "msgLabel").Text);
-                        Ui.Call(msg, "okButton_Click");
-                    }
+                    // One missed cup check costs one message: Trash takes the carriage to the right limit.
+                    FormMessage missed = await Ui.Shown<FormMessage>(60);
+                    File.Delete("devices.silent");
+                    Ui.Call(missed, "okButton_Click");
+                    await Ui.Until(() => Starts(making.resultBox.Text) == 2 || making.resultBox.Text.Contains("RIGHT_LIMIT: ERROR"), 60);
+                    Assert.DoesNotContain("RIGHT_LIMIT: ERROR", making.resultBox.Text);
+
+                    // The remade A08 meets silent devices: no cup reply, then no limit reply, each asking
+                    // to remove the cup, and the third failure gives the error screen.
+                    File.WriteAllText("devices.silent", "");
+                    FormMessage msg = await Ui.Shown<FormMessage>(60);
+                    Assert.Contains("컵을 제거", Ui.Field<Label>(msg, "msgLabel").Text);
+                    Ui.Call(msg, "okButton_Click");
                     FormError error = await Ui.Shown<FormError>(30);
                     File.Delete("devices.silent");
                     error.Close();
@@ -57,7 +63,7 @@ namespace NorvoBex.Tests
 
                     // The devices answer again: the failed A08 is made anew, then V01.
                     string result = await RunToEnd(making, 150);
-                    Assert.Equal(2, result.Split(new[] { "[얼음 컵 시작]" }, StringSplitOptions.None).Length - 1);
+                    Assert.Equal(3, Starts(result));
                     Assert.Contains("ICE: SUCCESS", result);
                     Assert.Contains("[자판기 시작 - 생수]", result);
                 }
@@ -184,6 +190,14 @@ namespace NorvoBex.Tests
                 return making.IsDisposed;
             }, seconds);
             return text;
+        }
+
+        /// <summary>
+        /// How often the making window started the A08.
+        /// </summary>
+        static int Starts(string result)
+        {
+            return result.Split(new[] { "[얼음 컵 시작]" }, StringSplitOptions.None).Length - 1;
         }
 
         static int Int(string query)
