@@ -72,7 +72,7 @@ namespace NorvoBex
             sb.Clear();
             for (int i = 0; i < 15; i++)
             {
-                sb.Append(ivalue[i] == true ? "1" : "0 ");
+                sb.Append(ivalue[i] == true ? "1" : "0");
             }
             return sb.ToString();
         }
@@ -82,7 +82,7 @@ namespace NorvoBex
             sb.Clear();
             for (int i = 0; i < 8; i++)
             {
-                sb.Append(ivalue[i] == true ? "1" : "0 ");
+                sb.Append(ivalue[i] == true ? "1" : "0");
             }
             return sb.ToString();
         }

@@ -10,6 +10,8 @@ namespace NorvoBex
         public SerialPort xSerialPort = new SerialPort();
         // Mono never raises DataReceived: there a timer on the opening (UI) thread calls the handler when bytes wait.
         private System.Windows.Forms.Timer monoPoll;
+        // DataReceived comes on a pool thread; this posts the handler to the opening (UI) thread, as handlers update the screens.
+        private SerialDataReceivedEventHandler uiReceived;
         public void IniPort(string com, int baudrate, string parity, int data, int stop)
         {
             xSerialPort.PortName = com;
@@ -26,10 +28,15 @@ namespace NorvoBex
         public void OpenPort(SerialDataReceivedEventHandler dataReceived)
         {
             // The handler is attached before the port is opened, so no incoming data is missed.
-            xSerialPort.DataReceived += new SerialDataReceivedEventHandler(dataReceived);
+            // One left attached by a port that was lost or failed to open is detached first.
+            System.Threading.SynchronizationContext ui = System.Threading.SynchronizationContext.Current;
+            xSerialPort.DataReceived -= uiReceived;
+            uiReceived = (s, e) => ui.Post(o => dataReceived(s, e), null);
+            xSerialPort.DataReceived += uiReceived;
             xSerialPort.Open();
             if (System.Type.GetType("Mono.Runtime") != null)
             {
+                monoPoll?.Dispose();
                 monoPoll = new System.Windows.Forms.Timer { Interval = 50 };
                 monoPoll.Tick += (s, e) => { if (xSerialPort.IsOpen && xSerialPort.BytesToRead > 0) dataReceived(xSerialPort, null); };
                 monoPoll.Start();
@@ -41,9 +48,7 @@ namespace NorvoBex
             {
                 monoPoll?.Dispose();
                 xSerialPort.Close();
-                // Removing a new delegate wrapping the same method detaches the handler, because
-                // delegates compare equal by target and method.
-                xSerialPort.DataReceived -= new SerialDataReceivedEventHandler(dataReceived);
+                xSerialPort.DataReceived -= uiReceived;
             }
         }
         public void SendPort(byte[] buffer, int offset, int count)

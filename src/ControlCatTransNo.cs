@@ -10,10 +10,10 @@ namespace NorvoBex
     {
         #region 전역변수
         /// <summary>
-        /// Returns the VALUE column of the selected row, such as "A01" for 신용. Setting it goes
-        /// through TransType.
+        /// Returns the VALUE column of the selected row, such as "A01" for 신용, or "" when no row
+        /// is selected. Setting it goes through TransType.
         /// </summary>
-        public string TransCode { get { return cmbTransType.SelectedValue.ToString(); } set { TransType(value); } }
+        public string TransCode { get { return Convert.ToString(cmbTransType.SelectedValue); } set { TransType(value); } }
         public string TransNo { get { return txtTransNo.Text; } set { txtTransNo.Text = value; } }
         #endregion
 

@@ -138,7 +138,7 @@ namespace NorvoBex
 
             // Gives -1 when the saved port is no longer present, and the handler then leaves the
             // values unchanged.
-            cmbPadPort.SelectedIndex = cmbPadPort.FindString(saveSerPort);
+            cmbPadPort.SelectedIndex = cmbPadPort.FindStringExact(saveSerPort);
             cmbPadBaud.SelectedIndex = cmbPadBaud.FindString(saveSerBaud);
             txtLanIP.Text = saveLanIp;
             txtLanPort.Text = saveLanPort;
@@ -172,6 +172,10 @@ namespace NorvoBex
             {
                 pnlLan.Hide();
                 pnlSerial.Show();
+                // GetInfo may have left the LAN port and IP in sPort and sBaud: the shown port and
+                // baud rate are taken again.
+                cmbPadPort_SelectedIndexChanged(cmbPadPort, EventArgs.Empty);
+                cmbPadBaud_SelectedIndexChanged(cmbPadBaud, EventArgs.Empty);
             }
             else
             {
@@ -196,7 +200,7 @@ namespace NorvoBex
         {
             if (cmbPadPort.SelectedIndex < 0) return;
             saveSerPort = sPort = cmbPadPort.SelectedItem.ToString();
-            // saveSerPort keeps the full name so Clear can find it again with FindString.
+            // saveSerPort keeps the full name so Clear can find it again with FindStringExact.
             sPort = sPort.Replace("COM", "");
             SaveConfig();
         }

@@ -60,11 +60,10 @@ namespace NorvoBex
                 if (clsSecureDLL.TransData() == -99)
                     return;
 
-                // On a "0000" reply this overwrites txtUserData, so the message below reads the
-                // second reply's fields. Any other reply code leaves the first reply's data in
-                // place.
-                GetMessage(out strWorkCd, out strProcCd);
-                KakaoMsgShow("0101", txtUserData.Text);
+                // Only a "0000" reply overwrites txtUserData with the second reply's fields and
+                // shows that the payment is complete.
+                if (GetMessage(out strWorkCd, out strProcCd) == "0000")
+                    KakaoMsgShow("0101", txtUserData.Text);
             }
         }
         //* 취소

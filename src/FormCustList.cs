@@ -180,8 +180,8 @@ namespace NorvoBex
             this.AutoScaleDimensions = new SizeF(11F, 25F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(545, 364);
-            this.Controls.Add(this.panel1);
             this.Controls.Add(this.listCustomer);
+            this.Controls.Add(this.panel1);
             this.Font = new Font("맑은 고딕", 14.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(129)));
             this.Margin = new Padding(5, 7, 5, 7);
             this.Name = "FormCustList";

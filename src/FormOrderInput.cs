@@ -392,6 +392,7 @@ namespace NorvoBex
                 // next one.
                 await System.Threading.Tasks.Task.Delay(60000);
 
+                voice.Dispose();
                 voice = null;
                 strDate = null;
                 strHour = null;
@@ -992,7 +993,8 @@ namespace NorvoBex
                 int quantity = (int)dr["Quantity"];
                 string modelName = Convert.ToString(dr["ModelName"]);
 
-                DataRow menuDr = this.VENDING_DATA.Rows.Find(new object[] { catalogID });
+                // VENDING_DATA is null when neither the XML nor the database gave vending items.
+                DataRow menuDr = this.VENDING_DATA?.Rows.Find(new object[] { catalogID });
 
                 if (menuDr != null)
                 {

@@ -1203,8 +1203,9 @@ namespace NorvoBex
             {
                 ClsLogFile.PrintLog("EndProcess: RIGHT LIMIT SUCCESS", true);
 
-                // This loop exits only when the right-side sensor reports SUCCESS. Until then it
-                // polls ARDUINO_RESULT every 100 ms.
+                // This loop exits when the right-side sensor reports SUCCESS, or after the error
+                // screen when its query cannot be sent. Until then it polls ARDUINO_RESULT every
+                // 100 ms.
                 while (true)
                 {
                     if (ARDUINO_RESULT == "SUCCESS")
@@ -1291,6 +1292,7 @@ namespace NorvoBex
                             resultBox.AppendText("RIGHT_SENSOR: SENDDATA ERROR\r\n");
                             ClsLogFile.PrintLog("EndProcess: RIGHT SENSOR SENDDATA ERROR", true);
                             MAIN.ErrorProcess();
+                            break;
                         }
                         else
                         {

@@ -162,8 +162,8 @@ namespace NorvoBex
         private async Task Chat(string prompt)
         {
             // Request body for the chat server, holding a single user message with the recognized
-            // text.
-            string strjson = "{\"model\":\"vellalio\",\"messages\":[{\"role\":\"user\",\"content\":\"" + prompt + "\"}]}";
+            // text, its backslashes and quotes escaped.
+            string strjson = "{\"model\":\"vellalio\",\"messages\":[{\"role\":\"user\",\"content\":\"" + prompt.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"}]}";
             // With no server address nothing is sent, and a fixed notice is spoken instead.
             if (this.MAIN.SERVER_IP.Length > 0)
                 await SendMsgAsync(strjson);
@@ -207,9 +207,8 @@ namespace NorvoBex
                                 {
                                     // The offset 10 skips content":" (7 letters plus quote, colon,
                                     // quote). For {"content":"Hi"} the slice starts at H and stops
-                                    // before the next quote, giving Hi.
-                                    int pos2 = line.IndexOf("\"", pos1 + 10);
-                                    string word = line.Substring(pos1 + 10, pos2 - pos1 - 10);
+                                    // before the next quote that is not escaped, giving Hi.
+                                    string word = System.Text.RegularExpressions.Regex.Match(line.Substring(pos1 + 10), "^(\\\\.|[^\"\\\\])*").Value;
                                     msg += word;
                                 }
                             }

@@ -267,8 +267,8 @@ namespace NorvoBex
             }
             catch (Exception exp)
             {
-                // Marks the send failure for the making screen.
-                MAKING.ARDUINO_RESULT = "SENDDATA_ERROR";
+                // Marks the send failure for the making screen, when one is set.
+                if (MAKING != null) MAKING.ARDUINO_RESULT = "SENDDATA_ERROR";
 
                 ClsLogFile.PrintLog("ARDUINO SendData 에러: " + exp.Message.ToString(), true);
             }
@@ -455,8 +455,8 @@ namespace NorvoBex
             }
             catch (Exception exp)
             {
-                // Marks the send failure for the making screen.
-                MAKING.ICEMAKER_RESULT = "SENDDATA_ERROR";
+                // Marks the send failure for the making screen, when one is set.
+                if (MAKING != null) MAKING.ICEMAKER_RESULT = "SENDDATA_ERROR";
 
                 ClsLogFile.PrintLog("ICEMAKER SendData 에러: " + exp.Message.ToString(), true);
             }
@@ -581,8 +581,8 @@ namespace NorvoBex
             }
             catch (Exception exp)
             {
-                // Marks the send failure for the making screen.
-                MAKING.RS485_RESULT = "SENDDATA_ERROR";
+                // Marks the send failure for the making screen, when one is set.
+                if (MAKING != null) MAKING.RS485_RESULT = "SENDDATA_ERROR";
 
                 ClsLogFile.PrintLog("RS485 SendData 에러: " + exp.Message.ToString(), true);
             }

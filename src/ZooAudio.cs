@@ -26,12 +26,15 @@ namespace NorvoBex
                 // working directory.
                 KeywordRecognitionModel keywordModel = KeywordRecognitionModel.FromFile("bradaza.table");
                 AudioConfig audioConfig = AudioConfig.FromDefaultMicrophoneInput();
-                keywordRecognizer = new KeywordRecognizer(audioConfig);
+                KeywordRecognizer recognizer = keywordRecognizer = new KeywordRecognizer(audioConfig);
                 keywordRecognizer.Recognized += KeywordRecognized;
                 keywordRecognizer.Canceled += KeywordCanceled;
-                // Recognition is started without awaiting it; a single keyword result ends the
-                // session, which is why MoveNext is called again after each result.
-                keywordRecognizer.RecognizeOnceAsync(keywordModel);
+                // A single keyword result ends the session, which is why MoveNext is called again
+                // after each result. This recognizer and its microphone are released once its
+                // session has ended.
+                await keywordRecognizer.RecognizeOnceAsync(keywordModel);
+                recognizer.Dispose();
+                audioConfig.Dispose();
             }
             catch (Exception ex)
             {

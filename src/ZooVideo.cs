@@ -59,14 +59,15 @@ namespace NorvoBex
                             {
                                 MovementDetected();
                             }
-                            grayPrev = null;
-                            grayCurrent = null;
-                            diffFrame = null; 
-                            threshFrame = null;
+                            grayPrev.Dispose();
+                            grayCurrent.Dispose();
+                            diffFrame.Dispose(); 
+                            threshFrame.Dispose();
                             contours = null;
                         }
                         // The frame just read becomes the baseline for the next comparison,
                         // whether or not movement was found.
+                        prevFrame?.Dispose();
                         prevFrame = currentFrame;
                     }
                     catch (Exception ex)

@@ -102,6 +102,14 @@ namespace NorvoBex.Tests
                 await Ui.Until(() => main != null);
                 Ui.Call(main, "OnMenuClick", Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel1").Controls["8"]);
                 Assert.Single(Ui.Field<ListBox>(main, "listBox1").Items);
+
+                // The Arduino link is lost before End asks for the cup: one error screen, and the check ends.
+                Ui.Post(() => Ui.Start(("Config/Machine/Mode", "REAL")));
+                check = await Ui.Shown<FormOrderMaking>(30);
+                await Ui.Until(() => check.resultBox.Text.Contains("HEIGHT: "), 60);
+                Ui.Field<DevArduino>(check, "ARD").xSerialPort.Close();
+                (await Ui.Shown<FormError>(60)).Close();
+                Assert.Contains("RIGHT_SENSOR: SENDDATA ERROR", await RunToEnd(check, 30));
             });
         }
 

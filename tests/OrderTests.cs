@@ -115,6 +115,13 @@ namespace NorvoBex.Tests
                 notice.Close();
                 Assert.Empty(Ui.Field<ListBox>(main, "listBox1").Items);
                 Assert.Equal(0, Ui.Field<DataTable>(main, "ORDER_DATA").Rows.Count);
+
+                // A machine without vending items takes the same path.
+                main = Ui.Start(("Config/VendingData", null));
+                Ui.Call(main, "OnProductClick", Ui.Field<FlowLayoutPanel>(main, "flowLayoutPanel2").Controls[0]);
+                Ui.Click(main, "btnCreditAuth_Click");
+                (await Ui.Shown<FormNotice>()).Close();
+                Assert.Empty(Ui.Field<ListBox>(main, "listBox1").Items);
             });
         }
     }

@@ -156,7 +156,7 @@ namespace NorvoBex.Tests
 
         /// <summary>
         /// Writes NorvoBex.xml from the shipped one with the given nodes changed, e.g.
-        /// ("Config/Machine/Mode", "TEST").
+        /// ("Config/Machine/Mode", "TEST"), or left out where the value is null.
         /// </summary>
         public static void Config(params (string path, string value)[] nodes)
         {
@@ -164,7 +164,15 @@ namespace NorvoBex.Tests
             xmldoc.Load("../../../../src/NorvoBex.xml");
             foreach ((string path, string value) in nodes)
             {
-                xmldoc.SelectSingleNode(path).InnerText = value;
+                System.Xml.XmlNode node = xmldoc.SelectSingleNode(path);
+                if (value == null)
+                {
+                    node.ParentNode.RemoveChild(node);
+                }
+                else
+                {
+                    node.InnerText = value;
+                }
             }
             xmldoc.Save("NorvoBex.xml");
         }

@@ -2,11 +2,18 @@
 // microphone is the program's standard input (see Microphone).
 namespace Microsoft.CognitiveServices.Speech.Audio
 {
-    public class AudioConfig
+    public class AudioConfig : System.IDisposable
     {
         public static AudioConfig FromDefaultMicrophoneInput()
         {
             return new AudioConfig();
+        }
+
+        /// <summary>
+        /// Standard input is shared, so nothing is released.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

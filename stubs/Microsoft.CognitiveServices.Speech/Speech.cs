@@ -105,7 +105,7 @@ namespace Microsoft.CognitiveServices.Speech
     /// One line is one result: the keyword gives RecognizedKeyword, any other line NoMatch (both
     /// raise Recognized); the end of input or a stop gives Canceled. Events come on a pool thread.
     /// </summary>
-    public class KeywordRecognizer
+    public class KeywordRecognizer : IDisposable
     {
         private TaskCompletionSource<string> listener;
         private bool stopped = false;
@@ -145,6 +145,13 @@ namespace Microsoft.CognitiveServices.Speech
                 Microphone.Stop(this.listener);
             }
             return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// A finished session holds nothing, so nothing is released.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace System.Speech.Synthesis
 {
-    public class SpeechSynthesizer
+    public class SpeechSynthesizer : IDisposable
     {
         private static int count = 0;
 
@@ -45,6 +45,13 @@ namespace System.Speech.Synthesis
             p.StandardInput.BaseStream.Write(data, 0, data.Length);
             p.StandardInput.Close();
             return p;
+        }
+
+        /// <summary>
+        /// espeak-ng runs on by itself, so nothing is released.
+        /// </summary>
+        public void Dispose()
+        {
         }
     }
 }
