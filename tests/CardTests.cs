@@ -19,6 +19,22 @@ namespace NorvoBex.Tests
             return (int)Ui.Sql("SELECT COALESCE(MAX(OrderID), 0) FROM OrderMain");
         }
 
+        /// <summary>
+        /// Calls a handler while the card terminal stand-in approves.
+        /// </summary>
+        static void CallApproved(object form, string handler)
+        {
+            ClsSecureDLL.Approve = true;
+            try
+            {
+                Ui.Call(form, handler);
+            }
+            finally
+            {
+                ClsSecureDLL.Approve = false;
+            }
+        }
+
         [Fact]
         public void DeclinedCardRecordsAndMakesNothing()
         {
@@ -121,15 +137,7 @@ namespace NorvoBex.Tests
                 Assert.NotEqual("0000", dll.GetData("RES_CD"));
                 Assert.Equal("처리결과: " + dll.GetData("RES_CD") + " " + dll.GetData("RES_MSG") + "\r\n", result.Text);
 
-                ClsSecureDLL.Approve = true;
-                try
-                {
-                    Ui.Call(cancel, "sendButton_Click");
-                }
-                finally
-                {
-                    ClsSecureDLL.Approve = false;
-                }
+                CallApproved(cancel, "sendButton_Click");
                 Assert.StartsWith("처리결과: 0000 ", result.Text);
                 Assert.Contains("취소금액: 12500\r\n", result.Text);
                 Assert.Contains("승인번호: " + dll.GetData("AUTH_NO") + "\r\n", result.Text);
@@ -162,15 +170,7 @@ namespace NorvoBex.Tests
                 Assert.Equal("T1", transNo.Text);
                 await Ui.Until(() => log.Text.Substring(start).Contains("[ 전문 요청 ]") && log.Text.Substring(start).Contains("[ 전문 응답 ]"));
 
-                ClsSecureDLL.Approve = true;
-                try
-                {
-                    Ui.Call(credit, "btnApprove_Click");
-                }
-                finally
-                {
-                    ClsSecureDLL.Approve = false;
-                }
+                CallApproved(credit, "btnApprove_Click");
                 Assert.Matches("^[0-9]{8}$", authNo.Text);
                 Assert.NotEqual("11112222", authNo.Text);
                 Assert.StartsWith(DateTime.Now.ToString("yyMMdd"), otxDt.Text);
