@@ -212,7 +212,7 @@ namespace NorvoBex
             ClsLog.PrintLog(" [ 전문 응답 ]", true);
 
             string strTerminalID = clsSecureDLL.GetData("TERM_ID");
-            string strBusinssNo = clsSecureDLL.GetData("POS_CD");
+            string strPosCd = clsSecureDLL.GetData("POS_CD");
             strWorkCd = clsSecureDLL.GetData("WORK_CODE");
             strProcCd = clsSecureDLL.GetData("PROC_CODE");
             string strTransNoYN = clsSecureDLL.GetData("UTRANS_NO_YN");

@@ -271,11 +271,11 @@ namespace NorvoBex
             String procCd = clsSecureDLL.GetData("PROC_CODE");
             resCd = clsSecureDLL.GetData("RES_CD"); // 응답코드
             String resMsg = clsSecureDLL.GetData("RES_MSG"); // 응답문구
-            String readerNo = clsSecureDLL.GetData("CONN_ID"); // 장치별 식별 주소
+            String connId = clsSecureDLL.GetData("CONN_ID"); // 장치별 식별 주소
             // Every response overwrites ConnID, even a failed one, and T02 later sends this value
             // back. After any other command, the cancel therefore targets whatever CONN_ID that
             // command's response carried.
-            controlCommon.ConnID = readerNo;
+            controlCommon.ConnID = connId;
 
             //리더기 정보
             String rdrPort = clsSecureDLL.GetObjData("READER_INFO", "READER_PORT");

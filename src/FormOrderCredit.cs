@@ -229,12 +229,12 @@ namespace NorvoBex
 
 			string workCode = clsSecureDLL.GetData("WORK_CODE");
 			string procCode = clsSecureDLL.GetData("PROC_CODE");
-			string utranNo = clsSecureDLL.GetData("UTRANS_NO_YN");
+			string utransNoYN = clsSecureDLL.GetData("UTRANS_NO_YN");
 			string formHideYN = clsSecureDLL.GetData("FORM_HIDE_YN");
 
 			string resCode = clsSecureDLL.GetData("RES_CD");
 			string resMsg = clsSecureDLL.GetData("RES_MSG");
-			string conned = clsSecureDLL.GetData("CONN_ID");
+			string connId = clsSecureDLL.GetData("CONN_ID");
 			
 			// Reply fields are read only on success. On any other code the outputs keep the
 			// defaults above.

@@ -331,14 +331,14 @@ namespace NorvoBex
                 SpeechSynthesizer voice = new SpeechSynthesizer();
                 string strDate = DateTime.Now.ToString("yyyyMMdd");
                 // strHour is the hour plus the tens digit of the minute, so 20:00 to 20:09 give
-                // "200". strMinMainText is the units digit of the minute. "5" matches minutes 05,
+                // "200". strMin is the units digit of the minute. "5" matches minutes 05,
                 // 15, 25 and so on, about every ten minutes.
                 string strHour = DateTime.Now.ToString("HHmmss").Substring(0, 3);
-                string strMinMainText = DateTime.Now.ToString("HHmmss").Substring(3, 1);
+                string strMin = DateTime.Now.ToString("HHmmss").Substring(3, 1);
 
                 try
                 {
-                    if (strMinMainText == "5")
+                    if (strMin == "5")
                     {
                         // The ice maker is polled only when none of the speech, making or card
                         // dialogs is open. btnTalk_Click uses the same test.
@@ -349,14 +349,14 @@ namespace NorvoBex
                             // held for 1 s so the reply can arrive before it is closed.
                             if (this.CONFIG_SERIALPORT_ICEMAKER.Length > 0)
                             {
-                                DevIceMaker ws = new DevIceMaker();
-                                ws.SetMain(this);
-                                ws.IniPort("COM" + this.CONFIG_SERIALPORT_ICEMAKER, 9600, "N", 8, 1);
-                                ws.OpenSerialPort();
-                                ws.CheckStatus();
+                                DevIceMaker iceMaker = new DevIceMaker();
+                                iceMaker.SetMain(this);
+                                iceMaker.IniPort("COM" + this.CONFIG_SERIALPORT_ICEMAKER, 9600, "N", 8, 1);
+                                iceMaker.OpenSerialPort();
+                                iceMaker.CheckStatus();
                                 await System.Threading.Tasks.Task.Delay(1000);
-                                ws.CloseSerialPort();
-                                ws = null;
+                                iceMaker.CloseSerialPort();
+                                iceMaker = null;
                             }
                         }
                     }
@@ -396,7 +396,7 @@ namespace NorvoBex
                 voice = null;
                 strDate = null;
                 strHour = null;
-                strMinMainText = null;
+                strMin = null;
             }
         }
 
@@ -1125,16 +1125,16 @@ namespace NorvoBex
 
             XmlDocument xmldoc = new XmlDocument();
             xmldoc.Load("NorvoBex.xml");
-            XmlNode fixedValueNode;
+            XmlNode modeNode;
 
-            fixedValueNode = xmldoc.SelectSingleNode("Config/Machine/Mode");
+            modeNode = xmldoc.SelectSingleNode("Config/Machine/Mode");
             // "REAL" gives 1 and "TEST" gives 2. Any other text leaves 0, which skips the database
             // in OnLoad and in the stock updates.
-            if (fixedValueNode.InnerText == "REAL")
+            if (modeNode.InnerText == "REAL")
             {
                 this.MACHINE_MODE = 1;
             }
-            else if (fixedValueNode.InnerText == "TEST")
+            else if (modeNode.InnerText == "TEST")
             {
                 this.MACHINE_MODE = 2;
             }
@@ -1870,32 +1870,32 @@ namespace NorvoBex
         /// </summary>
         public async void SubtractStockAmount(string type, int amount)
         {
-            string columeName = "";
+            string columnName = "";
 
             if (type == "coffee1")
             {
                 this.COFFEE1_AMOUNT -= amount;
-                columeName = "Coffee";
+                columnName = "Coffee";
             }
             else if (type == "coffee2")
             {
                 this.COFFEE2_AMOUNT -= amount;
-                columeName = "Coffee2";
+                columnName = "Coffee2";
             }
             else if (type == "milk")
             {
                 this.MILK_AMOUNT -= amount;
-                columeName = "Milk";
+                columnName = "Milk";
             }
             else if (type == "cup1")
             {
                 this.CUP1_AMOUNT -= amount;
-                columeName = "Cup";
+                columnName = "Cup";
             }
             else if (type == "cup2")
             {
                 this.CUP2_AMOUNT -= amount;
-                columeName = "Cup2";
+                columnName = "Cup2";
             }
 
             try
@@ -1911,7 +1911,7 @@ namespace NorvoBex
                     dbCom.Connection = dbCon;
 
                     dbCom.CommandText = "UPDATE RobotBarista";
-                    dbCom.CommandText += " SET " + columeName + " = " + columeName + " - " + amount.ToString();
+                    dbCom.CommandText += " SET " + columnName + " = " + columnName + " - " + amount.ToString();
                     dbCom.CommandText += " WHERE RobotBaristaNo = " + this.MACHINE_NO.ToString();
 
                     dbCom.ExecuteNonQuery();

@@ -16,9 +16,9 @@ namespace NorvoBex
         public ZooAudio(FormOrderInput main)
         {
             MAIN = main;
-            MoveNext();
+            Listen();
         }
-        private async void MoveNext()
+        private async void Listen()
         {
             try
             {
@@ -29,7 +29,7 @@ namespace NorvoBex
                 KeywordRecognizer recognizer = keywordRecognizer = new KeywordRecognizer(audioConfig);
                 keywordRecognizer.Recognized += KeywordRecognized;
                 keywordRecognizer.Canceled += KeywordCanceled;
-                // A single keyword result ends the session, which is why MoveNext is called again
+                // A single keyword result ends the session, which is why Listen is called again
                 // after each result. This recognizer and its microphone are released once its
                 // session has ended.
                 await keywordRecognizer.RecognizeOnceAsync(keywordModel);
@@ -70,7 +70,7 @@ namespace NorvoBex
                 else { }
                 // Rearms listening after every result, hit or not, and builds a new recognizer
                 // each time.
-                MoveNext();
+                Listen();
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace NorvoBex
         public void Start()
         {
             // Start rearms listening before the flag is set.
-            MoveNext();
+            Listen();
             ACTIVE_FLAG = true;
         }
         public void Stop()

@@ -27,9 +27,9 @@ namespace NorvoBex
         {
             MAIN = main;
             CAPTURE = new VideoCapture(0);
-            MoveNext();
+            Watch();
         }
-        private async void MoveNext()
+        private async void Watch()
         {
             try
             {
@@ -89,9 +89,9 @@ namespace NorvoBex
                     await Task.Delay(2000); // 프레임 간격 설정
                 }
             }
-            catch (Exception vd)
+            catch (Exception ex)
             {
-                ClsLogFile.PrintLog(vd.ToString(), true);
+                ClsLogFile.PrintLog(ex.ToString(), true);
             }
         }
         private void MovementDetected()
@@ -99,7 +99,7 @@ namespace NorvoBex
             DayOfWeek weekday = DateTime.Now.DayOfWeek;
             // Encodes the time as HHmmss digits, so 08:30:00 becomes 83000 and 17:00:00 becomes
             // 170000.
-            Int32 hour = System.Convert.ToInt32(DateTime.Now.ToString("HHmmss"));
+            Int32 time = System.Convert.ToInt32(DateTime.Now.ToString("HHmmss"));
             // Nothing happens until the greeting term in seconds has passed since the last
             // greeting.
             if (HELLO_TIME.AddSeconds(MAIN.CONFIG_RECOGNITION_GREETINGTERM) < System.DateTime.Now)
@@ -115,8 +115,8 @@ namespace NorvoBex
                                 case DayOfWeek.Saturday:
                                 case DayOfWeek.Sunday:
                                     {
-                                        string fffilename = "A_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".jpg";
-                                        Cv2.ImWrite("Video/" + fffilename, this.currentFrame);
+                                        string fileName = "A_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".jpg";
+                                        Cv2.ImWrite("Video/" + fileName, this.currentFrame);
 
                                         System.Speech.Synthesis.SpeechSynthesizer t = new System.Speech.Synthesis.SpeechSynthesizer();
                                         t.SpeakAsync("안녕하세요.");
@@ -127,15 +127,15 @@ namespace NorvoBex
                                     // saved without any greeting; outside that range, and at
                                     // weekends, an "A_" snapshot is saved and a spoken greeting is
                                     // given.
-                                    if (hour >= 83000 && hour <= 170000)
+                                    if (time >= 83000 && time <= 170000)
                                     {
-                                        string fffilename = "B_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".jpg";
-                                        Cv2.ImWrite("Video/" + fffilename, this.currentFrame);
+                                        string fileName = "B_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".jpg";
+                                        Cv2.ImWrite("Video/" + fileName, this.currentFrame);
                                     }
                                     else
                                     {
-                                        string fffilename = "A_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".jpg";
-                                        Cv2.ImWrite("Video/" + fffilename, this.currentFrame);
+                                        string fileName = "A_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff") + ".jpg";
+                                        Cv2.ImWrite("Video/" + fileName, this.currentFrame);
 
                                         System.Speech.Synthesis.SpeechSynthesizer t = new System.Speech.Synthesis.SpeechSynthesizer();
                                         t.SpeakAsync("안녕하세요.");
@@ -156,8 +156,8 @@ namespace NorvoBex
                 this.CAPTURE.Read(frame);
                 // The file name is the given type, followed by a timestamp down to ten-thousandths
                 // of a second, and the "Video" folder must already exist.
-                string fffilename = type + System.DateTime.Now.ToString("_yyyyMMddHHmmssffff") + ".jpg";
-                Cv2.ImWrite("Video/" + fffilename, frame);
+                string fileName = type + System.DateTime.Now.ToString("_yyyyMMddHHmmssffff") + ".jpg";
+                Cv2.ImWrite("Video/" + fileName, frame);
                 frame.Dispose();
             }
         }
@@ -165,7 +165,7 @@ namespace NorvoBex
         public void Start()
         {
             ACTIVE_FLAG = true;
-            MoveNext();
+            Watch();
         }
         public void Stop()
         {
