@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Linq;
 using System.Text;
-using System.Windows;
-using Microsoft.Win32;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 
 namespace NorvoBex
 {
@@ -21,23 +18,15 @@ namespace NorvoBex
         }
         public byte[] IntToByte2(int ivalue)
         {
-            byte[] arr = BitConverter.GetBytes((Int32)ivalue);
-
-
-            return arr;
+            return BitConverter.GetBytes(ivalue);
         }
         public byte[] StringToByte(string ivalue)
         {
-            byte[] arr = Encoding.UTF8.GetBytes(ivalue);
-
-            return arr;
+            return Encoding.UTF8.GetBytes(ivalue);
         }
         public byte[] FloatToByte(float ivalue)
         {
-            byte[] arr = BitConverter.GetBytes((Single)ivalue);
-
-
-            return arr;
+            return BitConverter.GetBytes(ivalue);
         }
         #region
         public UInt16 ByteToShort(byte[] pdat, int startindex, int plen)
@@ -69,7 +58,6 @@ namespace NorvoBex
         public string ByteToBit15(BitArray ivalue)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Clear();
             for (int i = 0; i < 15; i++)
             {
                 sb.Append(ivalue[i] == true ? "1" : "0");
@@ -79,7 +67,6 @@ namespace NorvoBex
         public string ByteToBit8(BitArray ivalue)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Clear();
             for (int i = 0; i < 8; i++)
             {
                 sb.Append(ivalue[i] == true ? "1" : "0");
@@ -95,8 +82,7 @@ namespace NorvoBex
             // fills bits 8-15.
             ival[1] = dat[istart];
             ival[0] = dat[istart + 1];
-            BitArray myBitArray = new BitArray(ival);
-            return myBitArray;
+            return new BitArray(ival);
         }
         #endregion
 

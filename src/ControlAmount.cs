@@ -1,4 +1,4 @@
-#pragma warning disable CS0108, CS0162, CS0649, CS0108, CS0162, CS0219, CS0414, CS0111, CS0114, CS0108, CS0108, CS1998
+#pragma warning disable CS0108, CS0162, CS0649, CS0219, CS0414, CS0111, CS0114, CS1998
 
 using System;
 using System.Collections.Generic;
@@ -436,7 +436,7 @@ namespace NorvoBex
         /// </summary>
         private void SetTotAmt(TextBox textBox)
         {
-            int param_int_TotAmt = 0;
+            int totAmt = 0;
 
             try
             {
@@ -445,7 +445,7 @@ namespace NorvoBex
                    
                     if (!string.IsNullOrEmpty(textBox.Text))
                     {
-                        param_int_TotAmt += ClsString.NvlToInt32(textBox.Text);
+                        totAmt += ClsString.NvlToInt32(textBox.Text);
                     }
 
                     if (m_pointMode == false)
@@ -457,12 +457,12 @@ namespace NorvoBex
                             // would otherwise count twice.
                             if (item.GetType() == typeof(TextBox) && item.Name != txtTotAmt.Name && item.Name != textBox.Name)
                             {
-                                param_int_TotAmt += ClsString.NvlToInt32(item.Text);
+                                totAmt += ClsString.NvlToInt32(item.Text);
                             }
                         }
                     }
 
-                    txtTotAmt.Text = param_int_TotAmt.ToString();
+                    txtTotAmt.Text = totAmt.ToString();
                 }
             }
             catch (Exception e)

@@ -137,7 +137,7 @@ namespace NorvoBex
                         if (MAKING != null)
                         {
                             // Unlike the other results, the whole line is kept, tag included.
-                            MAKING.ARDUINO_RESULT = (readStr).Trim();
+                            MAKING.ARDUINO_RESULT = readStr.Trim();
                         }
                     }
                     else if (readStr.IndexOf("SOUND") == 0)
@@ -248,7 +248,7 @@ namespace NorvoBex
             }
             catch (Exception exp)
             {
-                ClsLogFile.PrintLog("ARDUINO OnDataRecived 에러: " + exp.Message.ToString(), true);
+                ClsLogFile.PrintLog("ARDUINO OnDataRecived 에러: " + exp.Message, true);
             }
         }
 
@@ -258,21 +258,21 @@ namespace NorvoBex
         /// </summary>
         public bool SendData(byte[] buff)
         {
-            bool bForecFlag = false;
+            bool bSendFlag = false;
 
             try
             {
                 SendPort(buff, 0, buff.Length);
-                bForecFlag = true;
+                bSendFlag = true;
             }
             catch (Exception exp)
             {
                 // Marks the send failure for the making screen, when one is set.
                 if (MAKING != null) MAKING.ARDUINO_RESULT = "SENDDATA_ERROR";
 
-                ClsLogFile.PrintLog("ARDUINO SendData 에러: " + exp.Message.ToString(), true);
+                ClsLogFile.PrintLog("ARDUINO SendData 에러: " + exp.Message, true);
             }
-            return bForecFlag;
+            return bSendFlag;
         }
     }
 
@@ -440,27 +440,27 @@ namespace NorvoBex
             }
             catch (Exception exp)
             {
-                ClsLogFile.PrintLog("ICEMAKER OnDataRecived 에러: " + exp.Message.ToString(), true);
+                ClsLogFile.PrintLog("ICEMAKER OnDataRecived 에러: " + exp.Message, true);
             }
         }
 
         public bool SendData(byte[] buff)
         {
-            bool bForecFlag = false;
+            bool bSendFlag = false;
 
             try
             {
                 SendPort(buff, 0, buff.Length);
-                bForecFlag = true;
+                bSendFlag = true;
             }
             catch (Exception exp)
             {
                 // Marks the send failure for the making screen, when one is set.
                 if (MAKING != null) MAKING.ICEMAKER_RESULT = "SENDDATA_ERROR";
 
-                ClsLogFile.PrintLog("ICEMAKER SendData 에러: " + exp.Message.ToString(), true);
+                ClsLogFile.PrintLog("ICEMAKER SendData 에러: " + exp.Message, true);
             }
-            return bForecFlag;
+            return bSendFlag;
         }
 
     }
@@ -566,27 +566,27 @@ namespace NorvoBex
             }
             catch (Exception exp)
             {
-                ClsLogFile.PrintLog("RS485 OnDataRecived 에러: " + exp.Message.ToString(), true);
+                ClsLogFile.PrintLog("RS485 OnDataRecived 에러: " + exp.Message, true);
             }
         }
 
         public bool SendData(byte[] buff)
         {
-            bool bForecFlag = false;
+            bool bSendFlag = false;
 
             try
             {
                 SendPort(buff, 0, buff.Length);
-                bForecFlag = true;
+                bSendFlag = true;
             }
             catch (Exception exp)
             {
                 // Marks the send failure for the making screen, when one is set.
                 if (MAKING != null) MAKING.RS485_RESULT = "SENDDATA_ERROR";
 
-                ClsLogFile.PrintLog("RS485 SendData 에러: " + exp.Message.ToString(), true);
+                ClsLogFile.PrintLog("RS485 SendData 에러: " + exp.Message, true);
             }
-            return bForecFlag;
+            return bSendFlag;
         }
     }
 

@@ -278,8 +278,8 @@ namespace NorvoBex
         private void NoticeSpeech(string str)
         {
             // SpeakAsync returns at once, so the UI thread is not held while the notice is spoken.
-            System.Speech.Synthesis.SpeechSynthesizer Speach = new System.Speech.Synthesis.SpeechSynthesizer();
-            Speach.SpeakAsync(str);
+            System.Speech.Synthesis.SpeechSynthesizer speech = new System.Speech.Synthesis.SpeechSynthesizer();
+            speech.SpeakAsync(str);
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace NorvoBex
             }
         }
 
-        public async Task Move(int var)
+        public async Task Move(int distance)
         {
             bool ret = true;
             // "ARD" sends a text command over the Arduino link. Any other value, including the
@@ -400,12 +400,12 @@ namespace NorvoBex
             if (CONFIG_HARDWARE_RAILCONTROLLER == "ARD")
             {
                 ARDUINO_RESULT = "";
-                Byte[] arduinoBuff = Encoding.UTF8.GetBytes("MOVE" + var.ToString() + "\n");
+                Byte[] arduinoBuff = Encoding.UTF8.GetBytes("MOVE" + distance.ToString() + "\n");
                 ret = ARD.SendData(arduinoBuff);
             }
             else
             {
-                Byte[] input = CON.IntToByte2(var);
+                Byte[] input = CON.IntToByte2(distance);
                 // Modbus function 0x10 to slave 2: four registers from address 1, byte count 8.
                 // The three bytes of the converted distance fill data bytes 3 to 5 in index order
                 // 2, 1, 0.
@@ -422,14 +422,14 @@ namespace NorvoBex
                 MAIN.ErrorProcess();
             }
 
-            if (var < 0)
+            if (distance < 0)
             {
-                var *= -1;
+                distance *= -1;
             }
 
             // No reply is awaited. The wait is 2 ms per unit of distance, sign ignored, so
             // Move(-1500) waits 3000 ms. A failed send still calls ErrorProcess and still waits.
-            await Task.Delay(Convert.ToInt32(var * 2));
+            await Task.Delay(distance * 2);
         }
 
         public async Task<string> Cup()
@@ -864,11 +864,11 @@ namespace NorvoBex
             return result;
         }
 
-        public async Task<string> PowderMaker(int swichNum, int clickNum, int delayTime)
+        public async Task<string> PowderMaker(int switchNum, int clickNum, int delayTime)
         {
             string result = "";
 
-            await PowderOrder(swichNum, clickNum);
+            await PowderOrder(switchNum, clickNum);
             string powderResult = await PowderCheck();
 
             if (powderResult == "SUCCESS")
@@ -1500,7 +1500,7 @@ namespace NorvoBex
                             // lands on the same unit again. If j is 1 and the drink was trashed, j
                             // becomes 0 and the next pass remakes unit 1. MAKING_RESULT is set
                             // back to true first, so the remake starts with a clean flag.
-                            int loopVal = j; j = loopVal - 1;
+                            j--;
                         }
                     }
 
@@ -1509,7 +1509,7 @@ namespace NorvoBex
                         MAKING_RESULT = true;
                         // Row-level rewind. If the flag is still false here, i is set one lower so
                         // the loop's i++ repeats the same row.
-                        int loopVal = i; i = loopVal - 1;
+                        i--;
                     }
                 }
 
@@ -1872,9 +1872,9 @@ namespace NorvoBex
                     await Move(-CONFIG_MAKINGRANGE_GAPRANGE2);
                     await Task.Delay(1000);
 
-                    string powerResult = await PowderMaker(CONFIG_MAKINGTOUCH_POWDERMILK, CONFIG_MAKINGTOUCH_POWDERMILK2, 10000);
+                    string powderResult = await PowderMaker(CONFIG_MAKINGTOUCH_POWDERMILK, CONFIG_MAKINGTOUCH_POWDERMILK2, 10000);
 
-                    if (powerResult == "SUCCESS")
+                    if (powderResult == "SUCCESS")
                     {
                         await Move(CONFIG_MAKINGRANGE_TOTALRANGE - cupRange - powderRange);
                         await Task.Delay(3000);
@@ -2083,9 +2083,9 @@ namespace NorvoBex
                 await CupShake();
                 await Move(powderRange);
 
-                string powerResult = await PowderMaker(CONFIG_MAKINGTOUCH_POWDERHOT, CONFIG_MAKINGTOUCH_POWDERHOT2, 19000);
+                string powderResult = await PowderMaker(CONFIG_MAKINGTOUCH_POWDERHOT, CONFIG_MAKINGTOUCH_POWDERHOT2, 19000);
 
-                if (powerResult == "SUCCESS")
+                if (powderResult == "SUCCESS")
                 {
                     await Move(CONFIG_MAKINGRANGE_TOTALRANGE - cupRange - powderRange);
                     await Task.Delay(3000);
@@ -2160,9 +2160,9 @@ namespace NorvoBex
                     await Move(-CONFIG_MAKINGRANGE_GAPRANGE2);
                     await Task.Delay(1000);
 
-                    string powerResult = await PowderMaker(CONFIG_MAKINGTOUCH_POWDERICE, CONFIG_MAKINGTOUCH_POWDERICE2, 8000);
+                    string powderResult = await PowderMaker(CONFIG_MAKINGTOUCH_POWDERICE, CONFIG_MAKINGTOUCH_POWDERICE2, 8000);
 
-                    if (powerResult == "SUCCESS")
+                    if (powderResult == "SUCCESS")
                     {
                         // Same as in LatteIce. The carriage arrives at TOTALRANGE only when
                         // iceRange − GAPRANGE2 equals powderRange.
